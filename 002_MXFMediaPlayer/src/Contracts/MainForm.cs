@@ -1,0 +1,403 @@
+namespace Contracts
+{
+	using System;
+	using System.IO;
+	using System.Drawing.Imaging;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using System.Runtime.InteropServices;
+	using System.Resources;
+	using System.Text;
+
+		public partial class MainForm: System.Windows.Forms.Form
+		{
+			string name_;
+			System.Windows.Forms.Form dialogParent_;
+			public System.Resources.ResourceManager Resources;
+			private event NotifyHandler CompletedEvent;
+			public ResetHandler ResetAction;
+			public FinishHandler FinishAction;
+			private System.Windows.Forms.Button buttonProcess;
+			private System.Windows.Forms.HelpProvider helpProvider;
+			private System.Windows.Forms.TabControl tabControl;
+			private System.Windows.Forms.TabPage tabPageXmlFile;
+			private System.Windows.Forms.TabPage tabPageXmlProcess;
+			private H sourceDialog_;
+			private System.Windows.Forms.TabPage tabPageXmlCmf;
+			private h dpxDialog_;
+			private System.Windows.Forms.TabPage tabPageXml;
+			private K colorAdjustDialog_;
+			private System.ComponentModel.Container components;
+			
+			[DllImport("shlwapi.dll", CharSet=CharSet.Auto)]
+			private static extern bool PathCompactPath(IntPtr hdc, [In, Out] StringBuilder lpstrPath, int cxMax);
+			private string registryKey_;
+
+			public void AddCompleted(NotifyHandler value) { CompletedEvent+=value; }
+			public void RemoveCompleted(NotifyHandler value) { CompletedEvent-=value; }
+			public void SetMode(K.l value) { colorAdjustDialog_.A = value; }
+			public void ConfigureHelp(string value)
+			{
+				helpProvider.HelpNamespace = value;
+				helpProvider.SetShowHelp(this, true);
+				helpProvider.SetHelpNavigator(this, HelpNavigator.TableOfContents);
+			}
+			private Form ParentWindow
+			{
+				get
+				{
+					if (dialogParent_ != null)
+					{
+						return dialogParent_;
+					}
+					return this;
+				}
+			}
+			private bool SRSumEnabled
+			{
+				get
+				{
+					return colorAdjustDialog_.F();
+				}
+			}
+			private I OpMode
+			{
+				get
+				{
+					return colorAdjustDialog_.B();
+				}
+				
+				set
+				{
+					colorAdjustDialog_.A(value);
+				}
+			}
+			private bool SourceIsFile
+			{
+				get
+				{
+					return colorAdjustDialog_.a();
+				}
+				set
+				{
+					colorAdjustDialog_.A(value);
+				}
+			}
+			private C SrcParam
+			{
+				get
+				{
+					return new C(colorAdjustDialog_.b(), sourceDialog_.A(), 
+						sourceDialog_.C(), (int)sourceDialog_.a(), sourceDialog_.B(), 
+						sourceDialog_.b());
+				}
+			}
+			private s DpxParameters
+			{
+				get
+				{
+					return dpxDialog_.A();
+				}
+				set
+				{
+					dpxDialog_.A(value);
+				}
+			}
+			private P Burn
+			{
+				get
+				{
+					return tj.a();
+				}
+				set
+				{
+					tj.A(value);
+				}
+			}
+			private string DPXSourcePath
+			{
+				get
+				{
+					return colorAdjustDialog_.C();
+				}
+				set
+				{
+					colorAdjustDialog_.a(value);
+				}
+			}
+			/// <summary>
+			/// Sets up both dialogs and the burn settings from the loaded source, then derives the
+			/// default DPX output path from the previous one.
+			/// </summary>
+			public void StartInstall(string name, bool isfile, i source, long srcoffset, t dvc, string mapfile)
+			{
+				name_ = name;
+				colorAdjustDialog_.A(isfile, source, srcoffset);
+				sourceDialog_.A(name_, source, srcoffset);
+				tj.A(dvc);
+				tj.A(mapfile);
+				string a = colorAdjustDialog_.C();
+				// If the stored path has an extension it names a file, so only its directory is
+				// kept; the loaded source name is then joined onto that directory.
+				if (Path.HasExtension(a))
+				{
+					a = Path.GetDirectoryName(a) + Path.DirectorySeparatorChar;
+				}
+				colorAdjustDialog_.a(Path.Combine(a, Path.GetFileName(name_)));
+			}
+			public void Cancel()
+			{
+				colorAdjustDialog_.f();
+			}
+			private void SetTabPage(I source)
+			{
+				// Called from other threads; the call is re-posted to the UI thread because tab
+				// pages may only be changed there.
+				if (InvokeRequired)
+				{
+					K.k actDele = new K.k(this.SetTabPage);
+					object[] param = new object[]{source};
+					this.BeginInvoke(actDele, param);
+					return;
+				}
+				// Every page except tabPageXml is removed, then only the pages for the chosen mode
+				// are added back, so switching modes never leaves stale tabs.
+				foreach (TabPage tp in tabControl.TabPages)
+				{
+					if (tp != tabPageXml)
+					{
+						tabControl.TabPages.Remove(tp);
+					}
+				}
+				switch (source)
+				{
+					case I.Transcode:
+						tabControl.TabPages.Add(tabPageXmlFile);
+						tabControl.TabPages.Add(tabPageXmlProcess);
+						break;
+					case I.Information:
+						tabControl.TabPages.Add(tabPageXmlCmf);
+						break;
+				}
+			}
+			private void OnColorAdjustResult(i source, i dest)
+			{
+				// The frame count is inclusive of both ends: source 100 to dest 149 gives 149 -
+				// 100 + 1 = 50 frames.
+				sourceDialog_.A(source, dest.A - source.A + 1L);
+			}
+			protected virtual void OnCompleted()
+			{
+				if (CompletedEvent != null)
+				{
+					CompletedEvent(this, new System.EventArgs());
+				}
+			}
+			private void OnProcessButton()
+			{
+				if (ResetAction != null)
+				{
+					ResetAction();
+				}
+			}
+			private void OnProcessFinished()
+			{
+				if (FinishAction != null)
+				{
+					FinishAction();
+				}
+			}
+			protected override void Dispose( bool disposing )
+			{
+				if( disposing )
+				{
+					if (components != null) 
+					{
+						components.Dispose();
+					}
+				}
+				base.Dispose( disposing );
+			}
+			/// <summary>
+			/// While a Completed handler is attached the window is not closed; the handler is told
+			/// instead and decides what to do with the form.
+			/// </summary>
+			private void ControlDialog_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+			{
+				if (CompletedEvent != null)
+				{
+					e.Cancel = true;
+					OnCompleted();
+				}
+			}
+			/// <summary>
+			/// Any missing, empty or unparsable value yields Default, so callers never see a parse
+			/// exception.
+			/// </summary>
+			protected long ReadLong(string Section, string Key, long Default)
+			{
+				try
+				{
+					string s = ReadString(Section, Key);
+					if ( String.IsNullOrEmpty( s ) )
+					{
+						return Default;
+					}
+					return Int64.Parse(s);
+				}
+				catch
+				{
+					return Default;
+				}
+			}
+			protected int ReadInt(string Section, string Key, int Default)
+			{
+				try
+				{
+					string s = ReadString(Section, Key);
+					if ( String.IsNullOrEmpty( s ) )
+					{
+						return Default;
+					}
+					return Int32.Parse(s);
+				}
+				catch
+				{
+					return Default;
+				}
+			}
+			protected void WriteInt(string Section, string Key, int Value)
+			{
+				WriteString(Section, Key, Value.ToString());
+			}
+			/// <summary>
+			/// Only an exact match with the string WriteBool stores for true reads back as true;
+			/// any other non-empty text reads as false.
+			/// </summary>
+			protected bool ReadBool(string Section, string Key, bool Default)
+			{
+				try
+				{
+					string s = ReadString(Section, Key);
+					if ( String.IsNullOrEmpty( s ) )
+					{
+						return Default;
+					}
+					return s.Equals(StringTable.GetString66());
+				}
+				catch
+				{
+					return Default;
+				}
+			}
+			protected void WriteBool(string Section, string Key, bool Value)
+			{
+				WriteString(Section, Key, Value ? StringTable.GetString66() : StringTable.GetString68());
+			}
+			/// <summary>
+			/// Returns an empty string when the key does not exist; if the key exists but the value
+			/// does not, the cast yields null.
+			/// </summary>
+			protected string ReadString(string Section, string Key)
+			{
+				string Value = string.Empty;
+				string rKey = registryKey_;
+				if (Section != null && Section.Length > 0)
+				{
+					// The separator here comes from the string table, while WriteString uses
+					// Path.DirectorySeparatorChar; both must name the same subkey for values to
+					// round-trip.
+					rKey += StringTable.GetString99() + Section;
+				}
+				Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rKey);
+				if (rk != null)
+				{
+					Value = (string)rk.GetValue(Key);
+					rk.Close();
+				}
+				return Value;
+			}
+			public void WriteString(string Section, string Key, string Value)
+			{
+				string rKey = registryKey_;
+				if (Section != null && Section.Length > 0)
+				{
+					rKey += Path.DirectorySeparatorChar + Section;
+				}
+				// CreateSubKey creates any missing keys in the path, so the first write of a
+				// section also creates it.
+				Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(rKey);
+				if (rk != null)
+				{
+					rk.SetValue(Key, Value);
+					rk.Close();
+				}
+			}
+			/// <summary>
+			/// ResetAction runs before the work and FinishAction after it on every path, including
+			/// the ones that stop at an error message.
+			/// </summary>
+			private void ProcessButtonClicked(object sender, System.EventArgs e)
+			{
+				OnProcessButton();
+				long srcOffset = colorAdjustDialog_.d().A;
+				long srcFrameCount = colorAdjustDialog_.e();
+				switch (OpMode)
+				{
+					case I.Transcode:
+						C sp = SrcParam;
+						// The two source checks are ordered, so only the first failing one is
+						// reported.
+						if (!sp.A())
+						{
+							MessageBox.Show(this.ParentWindow, Resources.GetString("mess188"), Resources.GetString("label001"));
+						}
+						else if (!sp.a())
+						{
+							MessageBox.Show(this.ParentWindow, Resources.GetString("mess231"), Resources.GetString("label001"));
+						}
+						else
+						{
+							P bp = Burn;
+							j multipleeConvertDialog = new j(dialogParent_);
+							((D)multipleeConvertDialog).A(Resources.GetString("label046"));
+							((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
+							// The last frame is inclusive: offset 10 with 5 frames converts frames
+							// 10 to 14.
+							multipleeConvertDialog.A(name_, ref sp, SourceIsFile, ref bp,
+								srcOffset, srcOffset + srcFrameCount - 1);
+						}
+						break;
+					case I.Information:
+					{
+						// In Information mode nothing runs unless the settings report Valid; the
+						// two error states only show a warning.
+						switch (colorAdjustDialog_.G())
+						{
+							case K.m.Valid:
+							{
+								s prm = DpxParameters;
+								j multipleeConvertDialog = new j(dialogParent_);
+								((D)multipleeConvertDialog).A(Resources.GetString("label046"));
+								((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
+								multipleeConvertDialog.A(name_, DPXSourcePath, SourceIsFile, 
+									prm, srcOffset, srcOffset + srcFrameCount - 1);
+								break;
+							}
+							case K.m.SettingsError:
+								MessageBox.Show(this.ParentWindow, Resources.GetString("mess256"), Resources.GetString(StringTable.GetString788()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								break;
+							case K.m.ResultError:
+								MessageBox.Show(this.ParentWindow, Resources.GetString("mess255"), Resources.GetString(StringTable.GetString788()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								break;
+						}
+						break;
+					}
+				}
+				OnProcessFinished();
+			}
+			public delegate void NotifyHandler(object sender, EventArgs e);
+			public delegate void FinishHandler();
+			public delegate void ResetHandler();
+		}
+}
