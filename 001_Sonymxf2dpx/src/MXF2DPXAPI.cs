@@ -185,5 +185,31 @@ public enum ReelLocation
 	REEL_TV_RESERVED = 2
 }
 
+/// <summary>
+/// The managed API over the native conversion library. Both calls block until the conversion has
+/// ended; progress, cancelling and errors go through the two delegates.
+/// </summary>
+public class MXF2DPXApi
+{
+	/// <summary>
+	/// Called as frames are done; returning false stops the conversion there.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	[return: MarshalAs(UnmanagedType.Bool)]
+	public delegate bool ProgessDelegate(long framesDone, long framesTotal);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl, CharSet = CharSet.Unicode)]
+	public delegate void ErrorDelegate(int errorCode, string message);
+
+	[DllImport(Native.DLL_NAME, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+	public static extern void MXF2DPXConvertMXF(string mxfPath, ref DPXFilenameExt dpxFilename, bool overwrite,
+	                                            ref MXF2DPXControlExt mxf2dpxControl, long inFrame, long outFrame,
+	                                            ProgessDelegate reportProgress, ErrorDelegate reportError);
+
+	[DllImport(Native.DLL_NAME, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+	public static extern void MXF2MXFConvertMXF(string mxfPath, string outPath, bool overwrite,
+	                                            ref MXF2DPXControlExt control, long inFrame, long outFrame,
+	                                            ProgessDelegate reportProgress, ErrorDelegate reportError);
+}
 
 }

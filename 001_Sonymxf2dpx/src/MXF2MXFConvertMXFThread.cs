@@ -14,7 +14,7 @@ namespace Sony.mxf2dpx
         private string mxfPath;
         private string outPath;
         private bool overwrite;
-        private MXF2MXFControlExt control;
+        private MXF2DPXControlExt control;
         /// <summary>
         /// The frame range is handed to the API unchanged; this class does no range checking.
         /// </summary>
@@ -33,7 +33,7 @@ namespace Sony.mxf2dpx
         /// <param name="reportProgress">Delegate function to report progress.</param>
         /// <param name="reportError">Delegate function to report errors.</param>
         /// <param name="finished">Delegate function which will be called as soon as conversion has finished.</param>
-        public MXF2MXFConvertMXFThread(string mxfPath, string outPath, bool overwrite, MXF2MXFControlExt control,
+        public MXF2MXFConvertMXFThread(string mxfPath, string outPath, bool overwrite, MXF2DPXControlExt control,
             long inFrame, long outFrame, MXF2DPXApi.ProgessDelegate reportProgress, MXF2DPXApi.ErrorDelegate reportError, ConvertMXFThread.FinishedDelegate finished)
             : base(reportProgress, reportError, finished)
         {
