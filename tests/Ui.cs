@@ -1,9 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
