@@ -414,6 +414,15 @@ namespace Sony.mxf2dpx
       OutPoint = last;
     }
 
+    /// <summary>
+    /// Puts both marks back, as the two Clear buttons do.
+    /// </summary>
+    public void ClearMarks()
+    {
+      btnClearMarkIn_Click(this, EventArgs.Empty);
+      btnClearMarkOut_Click(this, EventArgs.Empty);
+    }
+
     private void cboFileType_SelectedIndexChanged(object sender, EventArgs e)
     {
       ExportFileTypes exportFileType = ExportFileType;

@@ -8,6 +8,7 @@ namespace Contracts
 	using System.Runtime.InteropServices;
 	using System.Resources;
 	using System.Text;
+	using Sony.mxf2dpx;
 
 		public partial class MainForm: System.Windows.Forms.Form
 		{
@@ -22,11 +23,12 @@ namespace Contracts
 			private System.Windows.Forms.TabControl tabControl;
 			private System.Windows.Forms.TabPage tabPageXmlFile;
 			private System.Windows.Forms.TabPage tabPageXmlProcess;
-			private H sourceDialog_;
+			private DPXFileNamingCtrl sourceDialog_;
 			private System.Windows.Forms.TabPage tabPageXmlCmf;
-			private h dpxDialog_;
+			private DPXFileSetupCtrl dpxDialog_;
+			private DPXFileSetupCtrl tj;
 			private System.Windows.Forms.TabPage tabPageXml;
-			private K colorAdjustDialog_;
+			private ExportSelectionCtrl colorAdjustDialog_;
 			private System.ComponentModel.Container components;
 			
 			[DllImport("shlwapi.dll", CharSet=CharSet.Auto)]
@@ -35,7 +37,7 @@ namespace Contracts
 
 			public void AddCompleted(NotifyHandler value) { CompletedEvent+=value; }
 			public void RemoveCompleted(NotifyHandler value) { CompletedEvent-=value; }
-			public void SetMode(K.l value) { colorAdjustDialog_.A = value; }
+			public void SetMode(ExportSelectionCtrl.GetTimecodeStringCallback value) { colorAdjustDialog_.GetTimecodeString = value; }
 			public void ConfigureHelp(string value)
 			{
 				helpProvider.HelpNamespace = value;
@@ -57,112 +59,112 @@ namespace Contracts
 			{
 				get
 				{
-					return colorAdjustDialog_.F();
+					return colorAdjustDialog_.IsSR;
 				}
 			}
-			private I OpMode
+			private ExportFileTypes OpMode
 			{
 				get
 				{
-					return colorAdjustDialog_.B();
+					return colorAdjustDialog_.ExportFileType;
 				}
 				
 				set
 				{
-					colorAdjustDialog_.A(value);
+					colorAdjustDialog_.ExportFileType = value;
 				}
 			}
 			private bool SourceIsFile
 			{
 				get
 				{
-					return colorAdjustDialog_.a();
+					return colorAdjustDialog_.Overwrite;
 				}
 				set
 				{
-					colorAdjustDialog_.A(value);
+					colorAdjustDialog_.Overwrite = value;
 				}
 			}
-			private C SrcParam
+			private DPXFilenameExt SrcParam
 			{
 				get
 				{
-					return new C(colorAdjustDialog_.b(), sourceDialog_.A(), 
-						sourceDialog_.C(), (int)sourceDialog_.a(), sourceDialog_.B(), 
-						sourceDialog_.b());
+					return new DPXFilenameExt(colorAdjustDialog_.DPXDestFolder, sourceDialog_.BaseName, 
+						sourceDialog_.DelimiterChar, (int)sourceDialog_.Start, sourceDialog_.Timecode, 
+						sourceDialog_.Digits);
 				}
 			}
-			private s DpxParameters
+			private MXF2DPXControlExt DpxParameters
 			{
 				get
 				{
-					return dpxDialog_.A();
+					return dpxDialog_.MXF2DPXControl;
 				}
 				set
 				{
-					dpxDialog_.A(value);
+					dpxDialog_.MXF2DPXControl = value;
 				}
 			}
-			private P Burn
+			private MXF2DPXControlExt Burn
 			{
 				get
 				{
-					return tj.a();
+					return tj.MXF2DPXControl;
 				}
 				set
 				{
-					tj.A(value);
+					tj.MXF2DPXControl = value;
 				}
 			}
 			private string DPXSourcePath
 			{
 				get
 				{
-					return colorAdjustDialog_.C();
+					return colorAdjustDialog_.MXFDestPath;
 				}
 				set
 				{
-					colorAdjustDialog_.a(value);
+					colorAdjustDialog_.MXFDestPath = value;
 				}
 			}
 			/// <summary>
 			/// Sets up both dialogs and the burn settings from the loaded source, then derives the
 			/// default DPX output path from the previous one.
 			/// </summary>
-			public void StartInstall(string name, bool isfile, i source, long srcoffset, t dvc, string mapfile)
+			public void StartInstall(string name, bool isfile, ClipPoint source, long srcoffset, ImageType dvc, string mapfile)
 			{
 				name_ = name;
-				colorAdjustDialog_.A(isfile, source, srcoffset);
-				sourceDialog_.A(name_, source, srcoffset);
-				tj.A(dvc);
-				tj.A(mapfile);
-				string a = colorAdjustDialog_.C();
+				colorAdjustDialog_.Initialise(isfile, source, srcoffset);
+				sourceDialog_.Initialise(name_, source, srcoffset);
+				tj.ImageType = dvc;
+				tj.ImageSize = mapfile;
+				string a = colorAdjustDialog_.MXFDestPath;
 				// If the stored path has an extension it names a file, so only its directory is
 				// kept; the loaded source name is then joined onto that directory.
 				if (Path.HasExtension(a))
 				{
 					a = Path.GetDirectoryName(a) + Path.DirectorySeparatorChar;
 				}
-				colorAdjustDialog_.a(Path.Combine(a, Path.GetFileName(name_)));
+				colorAdjustDialog_.MXFDestPath = Path.Combine(a, Path.GetFileName(name_));
 			}
 			public void Cancel()
 			{
-				colorAdjustDialog_.f();
+				colorAdjustDialog_.ClearMarks();
 			}
-			private void SetTabPage(I source)
+			private void SetTabPage(ExportFileTypes source)
 			{
 				// Called from other threads; the call is re-posted to the UI thread because tab
 				// pages may only be changed there.
 				if (InvokeRequired)
 				{
-					K.k actDele = new K.k(this.SetTabPage);
+					ExportSelectionCtrl.FileTypeClickDelegate actDele = new ExportSelectionCtrl.FileTypeClickDelegate(this.SetTabPage);
 					object[] param = new object[]{source};
 					this.BeginInvoke(actDele, param);
 					return;
 				}
 				// Every page except tabPageXml is removed, then only the pages for the chosen mode
 				// are added back, so switching modes never leaves stale tabs.
-				foreach (TabPage tp in tabControl.TabPages)
+				foreach (TabPage tp in new System.Collections.ArrayList(tabControl.TabPages))
 				{
 					if (tp != tabPageXml)
 					{
@@ -171,20 +173,20 @@ namespace Contracts
 				}
 				switch (source)
 				{
-					case I.Transcode:
+					case ExportFileTypes.DPX:
 						tabControl.TabPages.Add(tabPageXmlFile);
 						tabControl.TabPages.Add(tabPageXmlProcess);
 						break;
-					case I.Information:
+					case ExportFileTypes.MXF:
 						tabControl.TabPages.Add(tabPageXmlCmf);
 						break;
 				}
 			}
-			private void OnColorAdjustResult(i source, i dest)
+			private void OnColorAdjustResult(ClipPoint source, ClipPoint dest)
 			{
 				// The frame count is inclusive of both ends: source 100 to dest 149 gives 149 -
 				// 100 + 1 = 50 frames.
-				sourceDialog_.A(source, dest.A - source.A + 1L);
+				sourceDialog_.SetIn(source, dest.frame - source.frame + 1L);
 			}
 			protected virtual void OnCompleted()
 			{
@@ -340,25 +342,25 @@ namespace Contracts
 			private void ProcessButtonClicked(object sender, System.EventArgs e)
 			{
 				OnProcessButton();
-				long srcOffset = colorAdjustDialog_.d().A;
-				long srcFrameCount = colorAdjustDialog_.e();
+				long srcOffset = colorAdjustDialog_.InPoint.frame;
+				long srcFrameCount = colorAdjustDialog_.Duration;
 				switch (OpMode)
 				{
-					case I.Transcode:
-						C sp = SrcParam;
+					case ExportFileTypes.DPX:
+						DPXFilenameExt sp = SrcParam;
 						// The two source checks are ordered, so only the first failing one is
 						// reported.
-						if (!sp.A())
+						if (!sp.isFolderValid)
 						{
 							MessageBox.Show(this.ParentWindow, Resources.GetString("mess188"), Resources.GetString("label001"));
 						}
-						else if (!sp.a())
+						else if (!sp.isBaseNameValid)
 						{
 							MessageBox.Show(this.ParentWindow, Resources.GetString("mess231"), Resources.GetString("label001"));
 						}
 						else
 						{
-							P bp = Burn;
+							MXF2DPXControlExt bp = Burn;
 							j multipleeConvertDialog = new j(dialogParent_);
 							((D)multipleeConvertDialog).A(Resources.GetString("label046"));
 							((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
@@ -368,15 +370,15 @@ namespace Contracts
 								srcOffset, srcOffset + srcFrameCount - 1);
 						}
 						break;
-					case I.Information:
+					case ExportFileTypes.MXF:
 					{
 						// In Information mode nothing runs unless the settings report Valid; the
 						// two error states only show a warning.
-						switch (colorAdjustDialog_.G())
+						switch (colorAdjustDialog_.ValidateMXFDestPath())
 						{
-							case K.m.Valid:
+							case ExportSelectionCtrl.MXFDestStatus.OK:
 							{
-								s prm = DpxParameters;
+								MXF2DPXControlExt prm = DpxParameters;
 								j multipleeConvertDialog = new j(dialogParent_);
 								((D)multipleeConvertDialog).A(Resources.GetString("label046"));
 								((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
@@ -384,10 +386,10 @@ namespace Contracts
 									prm, srcOffset, srcOffset + srcFrameCount - 1);
 								break;
 							}
-							case K.m.SettingsError:
+							case ExportSelectionCtrl.MXFDestStatus.INVALID_PATH:
 								MessageBox.Show(this.ParentWindow, Resources.GetString("mess256"), Resources.GetString(StringTable.GetString788()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								break;
-							case K.m.ResultError:
+							case ExportSelectionCtrl.MXFDestStatus.MISSING_FILENAME:
 								MessageBox.Show(this.ParentWindow, Resources.GetString("mess255"), Resources.GetString(StringTable.GetString788()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								break;
 						}

@@ -5,7 +5,7 @@ namespace MXFMediaPlayer
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	public class CancelDialog : Contracts.B
+	public class CancelDialog : Contracts.B, Contracts.D
 	{
 		/// <summary> 
 		/// Required designer variable.
@@ -28,6 +28,14 @@ namespace MXFMediaPlayer
 			}
 
 			this.buttonCancel.Focus();
+		}
+		void Contracts.D.A(string caption)
+		{
+			this.Text = caption;
+		}
+		void Contracts.D.a(string message)
+		{
+			this.label.Text = message;
 		}
 		private void OnCancelButtonClick(object sender, System.EventArgs e)
 		{

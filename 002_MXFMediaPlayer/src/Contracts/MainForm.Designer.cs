@@ -1,0 +1,122 @@
+namespace Contracts
+{
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using Sony.mxf2dpx;
+
+		public partial class MainForm
+		{
+			/// <summary>
+			/// The host hands over the window that dialogs belong to, the registry key under
+			/// HKEY_CURRENT_USER that keeps the form's settings, and the player's current frame for
+			/// the Mark buttons.
+			/// </summary>
+			public MainForm(Form dialogParent, string registryKey, ExportSelectionCtrl.GetCurrentFrameCallback getCurrentFrame)
+			{
+				InitializeComponent();
+				dialogParent_ = dialogParent;
+				registryKey_ = registryKey;
+				colorAdjustDialog_.GetCurrentFrame = getCurrentFrame;
+				colorAdjustDialog_.FileType_Click = SetTabPage;
+				colorAdjustDialog_.InOut_Change = OnColorAdjustResult;
+				this.Closing += new CancelEventHandler(this.ControlDialog_Closing);
+
+				colorAdjustDialog_.DPXDestFolder = ReadString("", "DPXDestFolder");
+				DPXSourcePath = ReadString("", "MXFDestPath");
+				SourceIsFile = ReadBool("", "Overwrite", false);
+				OpMode = (ExportFileTypes)ReadInt("", "FileType", (int)ExportFileTypes.DPX);
+				SetTabPage(OpMode);
+			}
+			private void StoreSettings(object sender, EventArgs e)
+			{
+				WriteString("", "DPXDestFolder", colorAdjustDialog_.DPXDestFolder);
+				WriteString("", "MXFDestPath", DPXSourcePath);
+				WriteBool("", "Overwrite", SourceIsFile);
+				WriteInt("", "FileType", (int)OpMode);
+			}
+			private void InitializeComponent()
+			{
+				this.components = new System.ComponentModel.Container();
+				this.tabControl = new TabControl();
+				this.tabPageXml = new TabPage();
+				this.tabPageXmlFile = new TabPage();
+				this.tabPageXmlProcess = new TabPage();
+				this.tabPageXmlCmf = new TabPage();
+				this.colorAdjustDialog_ = new ExportSelectionCtrl();
+				this.sourceDialog_ = new DPXFileNamingCtrl();
+				this.tj = new DPXFileSetupCtrl();
+				this.dpxDialog_ = new DPXFileSetupCtrl();
+				this.buttonProcess = new Button();
+				this.helpProvider = new HelpProvider();
+				this.tabControl.SuspendLayout();
+				this.SuspendLayout();
+				// 
+				// tabControl
+				// 
+				this.tabControl.Controls.Add(this.tabPageXml);
+				this.tabControl.Controls.Add(this.tabPageXmlFile);
+				this.tabControl.Controls.Add(this.tabPageXmlProcess);
+				this.tabControl.Controls.Add(this.tabPageXmlCmf);
+				this.tabControl.Location = new System.Drawing.Point(8, 8);
+				this.tabControl.Name = "tabControl";
+				this.tabControl.SelectedIndex = 0;
+				this.tabControl.Size = new System.Drawing.Size(458, 370);
+				this.tabControl.TabIndex = 0;
+				// 
+				// tabPageXml
+				// 
+				this.tabPageXml.Controls.Add(this.colorAdjustDialog_);
+				this.tabPageXml.Name = "tabPageXml";
+				this.tabPageXml.Text = "Export";
+				this.colorAdjustDialog_.Dock = DockStyle.Fill;
+				// 
+				// tabPageXmlFile
+				// 
+				this.tabPageXmlFile.Controls.Add(this.sourceDialog_);
+				this.tabPageXmlFile.Name = "tabPageXmlFile";
+				this.tabPageXmlFile.Text = "File Naming";
+				this.sourceDialog_.Dock = DockStyle.Fill;
+				// 
+				// tabPageXmlProcess
+				// 
+				this.tabPageXmlProcess.Controls.Add(this.tj);
+				this.tabPageXmlProcess.Name = "tabPageXmlProcess";
+				this.tabPageXmlProcess.Text = "DPX Setup";
+				this.tj.Dock = DockStyle.Fill;
+				// 
+				// tabPageXmlCmf
+				// 
+				this.tabPageXmlCmf.Controls.Add(this.dpxDialog_);
+				this.tabPageXmlCmf.Name = "tabPageXmlCmf";
+				this.tabPageXmlCmf.Text = "MXF Setup";
+				this.dpxDialog_.Dock = DockStyle.Fill;
+				// 
+				// buttonProcess
+				// 
+				this.buttonProcess.BackColor = System.Drawing.Color.Gray;
+				this.buttonProcess.ForeColor = System.Drawing.Color.WhiteSmoke;
+				this.buttonProcess.Location = new System.Drawing.Point(366, 386);
+				this.buttonProcess.Name = "buttonProcess";
+				this.buttonProcess.Size = new System.Drawing.Size(100, 26);
+				this.buttonProcess.TabIndex = 1;
+				this.buttonProcess.Text = "Process";
+				this.buttonProcess.UseVisualStyleBackColor = false;
+				this.buttonProcess.Click += new System.EventHandler(this.ProcessButtonClicked);
+				this.buttonProcess.Click += new System.EventHandler(this.StoreSettings);
+				// 
+				// MainForm
+				// 
+				this.BackColor = System.Drawing.Color.DimGray;
+				this.ClientSize = new System.Drawing.Size(474, 420);
+				this.Controls.Add(this.tabControl);
+				this.Controls.Add(this.buttonProcess);
+				this.FormBorderStyle = FormBorderStyle.FixedDialog;
+				this.MaximizeBox = false;
+				this.Name = "MainForm";
+				this.Text = "Export";
+				this.tabControl.ResumeLayout(false);
+				this.ResumeLayout(false);
+			}
+		}
+}
