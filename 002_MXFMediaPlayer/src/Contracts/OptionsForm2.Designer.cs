@@ -1,0 +1,7 @@
+namespace Contracts
+{
+		public partial class OptionsForm2
+		{
+			private g tw;
+		}
+}

@@ -1,0 +1,15 @@
+namespace Contracts
+{
+	using System.Security.Principal;
+
+	internal static class a
+	{
+		/// <summary>
+		/// Whether the current user has administrator rights, and so may change the update lock.
+		/// </summary>
+		internal static bool ru()
+		{
+			return new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
+		}
+	}
+}
