@@ -109,7 +109,7 @@ namespace Tests.MXFMediaPlayer
         public void TheConversionDialogShowsProgressAndCancelStopsTheExport()
         {
             string mxf = Path.Combine(clip.Dir, "long.mxf");
-            Clip.Run("ffmpeg", "-v error -f lavfi -i testsrc=size=64x48:rate=25 -t 60 -c:v mpeg2video " + mxf);
+            Clip.Run("ffmpeg", "-v error -f lavfi -i testsrc=size=160x120:rate=25 -t 100 -c:v mpeg2video " + mxf);
             MainForm form = Open(mxf, 0);
             string folder = Path.Combine(clip.Dir, "dpx");
             Directory.CreateDirectory(folder);
@@ -121,7 +121,7 @@ namespace Tests.MXFMediaPlayer
             {
                 j dialog = Application.OpenForms.OfType<j>().FirstOrDefault();
                 Control label = dialog == null ? null : dialog.Controls["GetString444"];
-                if (label != null && label.Text.EndsWith(" / 1500"))
+                if (label != null && label.Text.EndsWith(" / 2500"))
                 {
                     shown = label.Text;
                     timer.Stop();
@@ -132,7 +132,7 @@ namespace Tests.MXFMediaPlayer
             Ui.Click(form, "buttonProcess");
 
             Assert.StartsWith("Exporting " + mxf, shown);
-            Assert.InRange(Directory.GetFiles(folder).Length, 1, 1499);
+            Assert.InRange(Directory.GetFiles(folder).Length, 1, 2499);
         }
     }
 }
