@@ -156,10 +156,10 @@ namespace Contracts
 					XmlDocument doc = new XmlDocument();
 					doc.LoadXml(xmlData);
 					Assembly asm = GetResourceAssembly();
-					Stream file = asm.GetManifestResourceStream(StringTable.GetString816());
+					using (Stream file = asm.GetManifestResourceStream(StringTable.GetString816()))
 					if (file != null)
 					{
-						StreamReader reader = new StreamReader(file);
+						using (StreamReader reader = new StreamReader(file))
 						tw.A(doc, reader);
 					}
 				}

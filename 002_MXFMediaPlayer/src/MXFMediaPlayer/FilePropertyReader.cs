@@ -106,24 +106,30 @@ public class FilePropertyReader : IDisposable {
 	}
 
 	/// <summary>
-	/// This is a union. Kind says which of the fields at offset 4 holds the string data, and
-	/// StrRetToBSTR reads it accordingly.
+	/// Kind says which of the union's fields holds the string data, and StrRetToBSTR reads it
+	/// accordingly. The union follows Kind at a pointer's alignment, offset 4 in a 32-bit process
+	/// and 8 in a 64-bit one. It may also hold a 260-byte string inline, so the size is that of the
+	/// 64-bit form, which leaves a 32-bit process 8 bytes to spare.
 	/// </summary>
-	[StructLayout(LayoutKind.Explicit)]
+	[StructLayout(LayoutKind.Sequential, Size = 272)]
 	private struct StrRetValue {
-		[FieldOffset(0)]
 		public uint Kind;
 
-		[FieldOffset(4)]
+		public StrRetUnion Value;
+	};
+
+	[StructLayout(LayoutKind.Explicit)]
+	private struct StrRetUnion {
+		[FieldOffset(0)]
 		public IntPtr WidePointer;
 
-		[FieldOffset(4)]
+		[FieldOffset(0)]
 		public IntPtr Pointer;
 
-		[FieldOffset(4)]
+		[FieldOffset(0)]
 		public uint Offset;
 
-		[FieldOffset(4)]
+		[FieldOffset(0)]
 		public IntPtr Handle;
 
 	};
@@ -431,6 +437,7 @@ public class FilePropertyReader : IDisposable {
 				// size, the right and bottom edges would be drawn outside it.
 				graphics.DrawRectangle(System.Drawing.Pens.DarkGray, 0, 0, size.Width - 1, size.Height - 1);
 				graphics.Dispose();
+				newImage.Dispose();
 			}
 		}
 		return bitmap;

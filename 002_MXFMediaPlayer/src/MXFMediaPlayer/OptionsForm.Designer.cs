@@ -221,6 +221,7 @@ namespace MXFMediaPlayer
             {
                 this.SetSelectedPath(dialog.SelectedPath);
             }
+            dialog.Dispose();
 
         }
 
@@ -230,7 +231,7 @@ namespace MXFMediaPlayer
             IntPtr hdc = graphics.GetHdc();
             System.Text.StringBuilder pszPath = new System.Text.StringBuilder(path);
 
-            PathCompactPath(hdc, pszPath, labelDefaultFolder.Width + 18);
+            PathCompactPath(hdc, pszPath, labelDefaultFolder.ClientSize.Width);
             graphics.ReleaseHdc(hdc);
             graphics.Dispose();
             labelDefaultFolder.Text = pszPath.Length > 0 ? pszPath.ToString() : StringTable.GetString1();
