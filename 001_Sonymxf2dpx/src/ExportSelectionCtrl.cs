@@ -101,14 +101,15 @@ namespace Sony.mxf2dpx
     }
 
     /// <summary>
-    /// MXFDestPath ending with a directory separator. Read-only. Subscribe to MXFDestFolderChanged
-    /// to determine when this has been modified.
+    /// The folder of MXFDestPath, ending with a directory separator; a path with an extension names a
+    /// file, and gives that file's folder. Read-only. Subscribe to MXFDestFolderChanged to determine
+    /// when this has been modified.
     /// </summary>
     public string MXFDestFolder
     {
       get
       {
-        return addDirectorySeparatorChar(MXFDestPath);
+        return addDirectorySeparatorChar(Path.HasExtension(MXFDestPath) ? Path.GetDirectoryName(MXFDestPath) : MXFDestPath);
       }
     }
 
