@@ -21,7 +21,7 @@ namespace MXFMediaPlayer
         public OptionsForm(System.Resources.ResourceManager resources)
         {
             InitializeComponent();
-            if (!global::Contracts.a.ru())
+            if (!global::Contracts.UserRights.IsAdministrator())
             {
                 locked = true;
                 this.checkBoxUpdates.Enabled = false;
@@ -46,7 +46,7 @@ namespace MXFMediaPlayer
 
         public void SetLocked(bool value)
         {
-            if (global::Contracts.a.ru())
+            if (global::Contracts.UserRights.IsAdministrator())
             {
                 this.locked = value;
                 this.checkBoxUpdates.Checked = this.locked;
