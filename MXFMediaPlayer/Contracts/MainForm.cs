@@ -362,8 +362,8 @@ namespace Contracts
 						{
 							MXF2DPXControlExt bp = Burn;
 							j multipleeConvertDialog = new j(dialogParent_);
-							((D)multipleeConvertDialog).A(Resources.GetString("label046"));
-							((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
+							((IMessageDialog)multipleeConvertDialog).SetCaption(Resources.GetString("label046"));
+							((IMessageDialog)multipleeConvertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
 							// The last frame is inclusive: offset 10 with 5 frames converts frames
 							// 10 to 14.
 							multipleeConvertDialog.A(name_, ref sp, SourceIsFile, ref bp,
@@ -380,8 +380,8 @@ namespace Contracts
 							{
 								MXF2DPXControlExt prm = DpxParameters;
 								j multipleeConvertDialog = new j(dialogParent_);
-								((D)multipleeConvertDialog).A(Resources.GetString("label046"));
-								((D)multipleeConvertDialog).a(String.Format(Resources.GetString("str012"), name_));
+								((IMessageDialog)multipleeConvertDialog).SetCaption(Resources.GetString("label046"));
+								((IMessageDialog)multipleeConvertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
 								multipleeConvertDialog.A(name_, DPXSourcePath, SourceIsFile, 
 									prm, srcOffset, srcOffset + srcFrameCount - 1);
 								break;

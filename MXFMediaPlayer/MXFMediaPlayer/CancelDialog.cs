@@ -5,7 +5,7 @@ namespace MXFMediaPlayer
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	public class CancelDialog : Contracts.B, Contracts.D
+	public class CancelDialog : Contracts.CancelDialogBase, Contracts.IMessageDialog
 	{
 		/// <summary> 
 		/// Required designer variable.
@@ -29,11 +29,11 @@ namespace MXFMediaPlayer
 
 			this.buttonCancel.Focus();
 		}
-		void Contracts.D.A(string caption)
+		void Contracts.IMessageDialog.SetCaption(string caption)
 		{
 			this.Text = caption;
 		}
-		void Contracts.D.a(string message)
+		void Contracts.IMessageDialog.SetMessage(string message)
 		{
 			this.label.Text = message;
 		}
@@ -42,7 +42,7 @@ namespace MXFMediaPlayer
 			DialogResult = DialogResult.Cancel;
 			// Setting DialogResult alone would only close the dialog; the base call also signals
 			// the cancel to whoever is listening.
-			base.A( new System.EventArgs() );
+			base.OnCanceled( new System.EventArgs() );
 		}
 		/// <summary> 
 		/// Clean up any resources being used.

@@ -3,11 +3,11 @@ namespace Contracts
 	/// <summary>
 	/// A dialog whose caption and message its caller sets.
 	/// </summary>
-	public interface D
+	public interface IMessageDialog
 	{
 		/// <summary>Sets the caption.</summary>
-		void A(string caption);
+		void SetCaption(string caption);
 		/// <summary>Sets the message.</summary>
-		void a(string message);
+		void SetMessage(string message);
 	}
 }
