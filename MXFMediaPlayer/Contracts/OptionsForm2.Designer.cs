@@ -2,6 +2,6 @@ namespace Contracts
 {
 		public partial class OptionsForm2
 		{
-			private g tw;
+			private OptionsGrid upperPropertyGrid;
 		}
 }

@@ -30,9 +30,9 @@ namespace Contracts
 			public void ConfigureHelp(string value)
 			{
 				helpProvider.HelpNamespace = value;
-				helpProvider.SetShowHelp(tw, true);
-				helpProvider.SetHelpNavigator(tw, HelpNavigator.Topic);
-				helpProvider.SetHelpKeyword(tw, StringTable.GetString812());
+				helpProvider.SetShowHelp(upperPropertyGrid, true);
+				helpProvider.SetHelpNavigator(upperPropertyGrid, HelpNavigator.Topic);
+				helpProvider.SetHelpKeyword(upperPropertyGrid, StringTable.GetString812());
 				helpProvider.SetHelpNavigator(this, HelpNavigator.Topic);
 				helpProvider.SetHelpKeyword(this, StringTable.GetString812());
 			}
@@ -63,7 +63,7 @@ namespace Contracts
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionsForm2));
 				lowerPanel = new System.Windows.Forms.Panel();
 				upperPanel = new System.Windows.Forms.Panel();
-				tw = new g();
+				upperPropertyGrid = new OptionsGrid();
 				helpProvider = new HelpProvider();
 				lowerPanel.SuspendLayout();
 				upperPanel.SuspendLayout();
@@ -73,25 +73,25 @@ namespace Contracts
 				resources.ApplyResources(lowerPanel, "lowerPanel");
 				lowerPanel.Name = "lowerPanel";
 
-				upperPanel.Controls.Add(tw);
+				upperPanel.Controls.Add(upperPropertyGrid);
 				resources.ApplyResources(upperPanel, "upperPanel");
 				upperPanel.Name = "upperPanel";
 
-				tw.BackColor = SystemColors.ControlLight;
-				tw.CategoryForeColor = Color.FromArgb(((Byte)(160)), ((Byte)(160)), ((Byte)(160)));
-				tw.CausesValidation = false;
-				tw.CommandsBackColor = SystemColors.GradientActiveCaption;
-				tw.CommandsDisabledLinkColor = Color.FromArgb(((Byte)(192)), ((Byte)(255)), ((Byte)(255)));
-				tw.CommandsForeColor = Color.WhiteSmoke;
-				resources.ApplyResources(tw, "upperPropertyGrid");
-				tw.HelpBackColor = Color.FromArgb(((Byte)(72)), ((Byte)(72)), ((Byte)(72)));
-				tw.HelpForeColor = Color.FromArgb(((Byte)(190)), ((Byte)(190)), ((Byte)(190)));
-				tw.LineColor = Color.FromArgb(((Byte)(48)), ((Byte)(48)), ((Byte)(48)));
-				tw.Name = "upperPropertyGrid";
-				tw.PropertySort = PropertySort.Categorized;
-				tw.ToolbarVisible = false;
-				tw.ViewBackColor = Color.FromArgb(((Byte)(80)), ((Byte)(80)), ((Byte)(80)));
-				tw.ViewForeColor = Color.WhiteSmoke;
+				upperPropertyGrid.BackColor = SystemColors.ControlLight;
+				upperPropertyGrid.CategoryForeColor = Color.FromArgb(((Byte)(160)), ((Byte)(160)), ((Byte)(160)));
+				upperPropertyGrid.CausesValidation = false;
+				upperPropertyGrid.CommandsBackColor = SystemColors.GradientActiveCaption;
+				upperPropertyGrid.CommandsDisabledLinkColor = Color.FromArgb(((Byte)(192)), ((Byte)(255)), ((Byte)(255)));
+				upperPropertyGrid.CommandsForeColor = Color.WhiteSmoke;
+				resources.ApplyResources(upperPropertyGrid, "upperPropertyGrid");
+				upperPropertyGrid.HelpBackColor = Color.FromArgb(((Byte)(72)), ((Byte)(72)), ((Byte)(72)));
+				upperPropertyGrid.HelpForeColor = Color.FromArgb(((Byte)(190)), ((Byte)(190)), ((Byte)(190)));
+				upperPropertyGrid.LineColor = Color.FromArgb(((Byte)(48)), ((Byte)(48)), ((Byte)(48)));
+				upperPropertyGrid.Name = "upperPropertyGrid";
+				upperPropertyGrid.PropertySort = PropertySort.Categorized;
+				upperPropertyGrid.ToolbarVisible = false;
+				upperPropertyGrid.ViewBackColor = Color.FromArgb(((Byte)(80)), ((Byte)(80)), ((Byte)(80)));
+				upperPropertyGrid.ViewForeColor = Color.WhiteSmoke;
 
 				resources.ApplyResources(this, "$this");
 				this.Controls.Add(lowerPanel);
@@ -160,7 +160,7 @@ namespace Contracts
 					if (file != null)
 					{
 						using (StreamReader reader = new StreamReader(file))
-						tw.A(doc, reader);
+						upperPropertyGrid.LoadOptions(doc, reader);
 					}
 				}
 				catch (Exception e)

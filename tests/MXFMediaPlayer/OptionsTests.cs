@@ -45,7 +45,7 @@ namespace Tests.MXFMediaPlayer
             OptionsForm2 form = new OptionsForm2();
             form.Resources = Messages;
             form.LoadHelpContent("<options><option category='Export' name='Overwrite' value='True' /><option category='Folders' name='DefaultFolder' value='/clips' /></options>");
-            PropertyGrid grid = Ui.Get<PropertyGrid>(form, "tw");
+            PropertyGrid grid = Ui.Get<PropertyGrid>(form, "upperPropertyGrid");
             PropertyDescriptor[] shown = TypeDescriptor.GetProperties(grid.SelectedObject).Cast<PropertyDescriptor>().ToArray();
             Assert.Equal(new[] { "Overwrite", "DefaultFolder" }, shown.Select(p => p.Name).ToArray());
             Assert.Equal(new[] { "Export", "Folders" }, shown.Select(p => p.Category).ToArray());

@@ -15,9 +15,9 @@ namespace Contracts
 	///   Overwrite=Replaces files that are already in the destination.
 	/// An edited value is written back into the option's value attribute.
 	/// </summary>
-	public class g : PropertyGrid
+	public class OptionsGrid : PropertyGrid
 	{
-		public void A(XmlDocument options, StreamReader help)
+		public void LoadOptions(XmlDocument options, StreamReader help)
 		{
 			Dictionary<string, string> texts = new Dictionary<string, string>();
 			string line;
