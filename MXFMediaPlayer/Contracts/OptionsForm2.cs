@@ -78,19 +78,19 @@ namespace Contracts
 				upperPanel.Name = "upperPanel";
 
 				upperPropertyGrid.BackColor = SystemColors.ControlLight;
-				upperPropertyGrid.CategoryForeColor = Color.FromArgb(((Byte)(160)), ((Byte)(160)), ((Byte)(160)));
+				upperPropertyGrid.CategoryForeColor = Color.FromArgb(160, 160, 160);
 				upperPropertyGrid.CausesValidation = false;
 				upperPropertyGrid.CommandsBackColor = SystemColors.GradientActiveCaption;
-				upperPropertyGrid.CommandsDisabledLinkColor = Color.FromArgb(((Byte)(192)), ((Byte)(255)), ((Byte)(255)));
+				upperPropertyGrid.CommandsDisabledLinkColor = Color.FromArgb(192, 255, 255);
 				upperPropertyGrid.CommandsForeColor = Color.WhiteSmoke;
 				resources.ApplyResources(upperPropertyGrid, "upperPropertyGrid");
-				upperPropertyGrid.HelpBackColor = Color.FromArgb(((Byte)(72)), ((Byte)(72)), ((Byte)(72)));
-				upperPropertyGrid.HelpForeColor = Color.FromArgb(((Byte)(190)), ((Byte)(190)), ((Byte)(190)));
-				upperPropertyGrid.LineColor = Color.FromArgb(((Byte)(48)), ((Byte)(48)), ((Byte)(48)));
+				upperPropertyGrid.HelpBackColor = Color.FromArgb(72, 72, 72);
+				upperPropertyGrid.HelpForeColor = Color.FromArgb(190, 190, 190);
+				upperPropertyGrid.LineColor = Color.FromArgb(48, 48, 48);
 				upperPropertyGrid.Name = "upperPropertyGrid";
 				upperPropertyGrid.PropertySort = PropertySort.Categorized;
 				upperPropertyGrid.ToolbarVisible = false;
-				upperPropertyGrid.ViewBackColor = Color.FromArgb(((Byte)(80)), ((Byte)(80)), ((Byte)(80)));
+				upperPropertyGrid.ViewBackColor = Color.FromArgb(80, 80, 80);
 				upperPropertyGrid.ViewForeColor = Color.WhiteSmoke;
 
 				resources.ApplyResources(this, "$this");
@@ -166,7 +166,7 @@ namespace Contracts
 				catch (Exception e)
 				{
 					System.Windows.Forms.MessageBox.Show(Resources.GetString("mess104"), Resources.GetString("label040"));
-					System.Console.WriteLine( StringTable.GetString817() + e.Message.ToString() );
+					System.Console.WriteLine( StringTable.GetString817() + e.Message );
 				}
 			}
 			/// <summary>
