@@ -361,12 +361,12 @@ namespace Contracts
 						else
 						{
 							MXF2DPXControlExt bp = Burn;
-							j multipleeConvertDialog = new j(dialogParent_);
-							((IMessageDialog)multipleeConvertDialog).SetCaption(Resources.GetString("label046"));
-							((IMessageDialog)multipleeConvertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
+							ConvertDialog convertDialog = new ConvertDialog(dialogParent_);
+							((IMessageDialog)convertDialog).SetCaption(Resources.GetString("label046"));
+							((IMessageDialog)convertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
 							// The last frame is inclusive: offset 10 with 5 frames converts frames
 							// 10 to 14.
-							multipleeConvertDialog.A(name_, ref sp, SourceIsFile, ref bp,
+							convertDialog.Convert(name_, ref sp, SourceIsFile, ref bp,
 								srcOffset, srcOffset + srcFrameCount - 1);
 						}
 						break;
@@ -379,10 +379,10 @@ namespace Contracts
 							case ExportSelectionCtrl.MXFDestStatus.OK:
 							{
 								MXF2DPXControlExt prm = DpxParameters;
-								j multipleeConvertDialog = new j(dialogParent_);
-								((IMessageDialog)multipleeConvertDialog).SetCaption(Resources.GetString("label046"));
-								((IMessageDialog)multipleeConvertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
-								multipleeConvertDialog.A(name_, DPXSourcePath, SourceIsFile, 
+								ConvertDialog convertDialog = new ConvertDialog(dialogParent_);
+								((IMessageDialog)convertDialog).SetCaption(Resources.GetString("label046"));
+								((IMessageDialog)convertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
+								convertDialog.Convert(name_, DPXSourcePath, SourceIsFile, 
 									prm, srcOffset, srcOffset + srcFrameCount - 1);
 								break;
 							}

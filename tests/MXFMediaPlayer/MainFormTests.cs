@@ -119,7 +119,7 @@ namespace Tests.MXFMediaPlayer
             Timer timer = new Timer { Interval = 10 };
             timer.Tick += delegate
             {
-                j dialog = Application.OpenForms.OfType<j>().FirstOrDefault();
+                ConvertDialog dialog = Application.OpenForms.OfType<ConvertDialog>().FirstOrDefault();
                 Control label = dialog == null ? null : dialog.Controls["GetString444"];
                 if (label != null && label.Text.EndsWith(" / 2500"))
                 {

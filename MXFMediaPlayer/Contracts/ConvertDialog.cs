@@ -7,12 +7,12 @@ namespace Contracts
 	using Sony.mxf2dpx;
 
 	/// <summary>
-	/// The conversion dialog. Each A runs one conversion thread and shows the dialog modally until
-	/// the thread has finished; the message shows the frames done. Cancel stops the conversion
+	/// The conversion dialog. Each Convert runs one conversion thread and shows the dialog modally
+	/// until the thread has finished; the message shows the frames done. Cancel stops the conversion
 	/// through the progress delegate, and an error is shown once the conversion has returned. The
 	/// worker thread only sets fields, which a timer on the dialog's own thread reads.
 	/// </summary>
-	public class j : MXFMediaPlayer.CancelDialog
+	public class ConvertDialog : MXFMediaPlayer.CancelDialog
 	{
 		private readonly Form parent_;
 		private readonly ManualResetEvent finished_ = new ManualResetEvent(false);
@@ -23,7 +23,7 @@ namespace Contracts
 		private string error_;
 		private string message_;
 
-		public j(Form parent) : base(CentreOf(parent))
+		public ConvertDialog(Form parent) : base(CentreOf(parent))
 		{
 			parent_ = parent;
 			Canceled += delegate { cancelled_ = true; };
@@ -37,12 +37,12 @@ namespace Contracts
 			return new Point(area.Left + area.Width / 2, area.Top + area.Height / 2);
 		}
 
-		public void A(string mxfPath, ref DPXFilenameExt dpxFilename, bool overwrite, ref MXF2DPXControlExt control, long inFrame, long outFrame)
+		public void Convert(string mxfPath, ref DPXFilenameExt dpxFilename, bool overwrite, ref MXF2DPXControlExt control, long inFrame, long outFrame)
 		{
 			Run(new MXF2DPXConvertMXFThread(mxfPath, dpxFilename, overwrite, control, inFrame, outFrame, OnProgress, OnError, OnFinished));
 		}
 
-		public void A(string mxfPath, string outPath, bool overwrite, MXF2DPXControlExt control, long inFrame, long outFrame)
+		public void Convert(string mxfPath, string outPath, bool overwrite, MXF2DPXControlExt control, long inFrame, long outFrame)
 		{
 			Run(new MXF2MXFConvertMXFThread(mxfPath, outPath, overwrite, control, inFrame, outFrame, OnProgress, OnError, OnFinished));
 		}
