@@ -17,23 +17,23 @@ namespace Contracts
 				InitializeComponent();
 				dialogParent_ = dialogParent;
 				registryKey_ = registryKey;
-				colorAdjustDialog_.GetCurrentFrame = getCurrentFrame;
-				colorAdjustDialog_.FileType_Click = SetTabPage;
-				colorAdjustDialog_.InOut_Change = OnColorAdjustResult;
-				this.Closing += new CancelEventHandler(this.ControlDialog_Closing);
+				exportSelection_.GetCurrentFrame = getCurrentFrame;
+				exportSelection_.FileType_Click = SetTabPage;
+				exportSelection_.InOut_Change = OnInOutChange;
+				this.Closing += new CancelEventHandler(this.MainForm_Closing);
 
-				colorAdjustDialog_.DPXDestFolder = ReadString("", "DPXDestFolder");
-				DPXSourcePath = ReadString("", "MXFDestPath");
-				SourceIsFile = ReadBool("", "Overwrite", false);
-				OpMode = (ExportFileTypes)ReadInt("", "FileType", (int)ExportFileTypes.DPX);
-				SetTabPage(OpMode);
+				exportSelection_.DPXDestFolder = ReadString("", "DPXDestFolder");
+				MXFDestPath = ReadString("", "MXFDestPath");
+				Overwrite = ReadBool("", "Overwrite", false);
+				ExportFileType = (ExportFileTypes)ReadInt("", "FileType", (int)ExportFileTypes.DPX);
+				SetTabPage(ExportFileType);
 			}
 			private void StoreSettings(object sender, EventArgs e)
 			{
-				WriteString("", "DPXDestFolder", colorAdjustDialog_.DPXDestFolder);
-				WriteString("", "MXFDestPath", DPXSourcePath);
-				WriteBool("", "Overwrite", SourceIsFile);
-				WriteInt("", "FileType", (int)OpMode);
+				WriteString("", "DPXDestFolder", exportSelection_.DPXDestFolder);
+				WriteString("", "MXFDestPath", MXFDestPath);
+				WriteBool("", "Overwrite", Overwrite);
+				WriteInt("", "FileType", (int)ExportFileType);
 			}
 			private void InitializeComponent()
 			{
@@ -43,10 +43,10 @@ namespace Contracts
 				this.tabPageXmlFile = new TabPage();
 				this.tabPageXmlProcess = new TabPage();
 				this.tabPageXmlCmf = new TabPage();
-				this.colorAdjustDialog_ = new ExportSelectionCtrl();
-				this.sourceDialog_ = new DPXFileNamingCtrl();
-				this.tj = new DPXFileSetupCtrl();
-				this.dpxDialog_ = new DPXFileSetupCtrl();
+				this.exportSelection_ = new ExportSelectionCtrl();
+				this.fileNaming_ = new DPXFileNamingCtrl();
+				this.dpxSetup_ = new DPXFileSetupCtrl();
+				this.mxfSetup_ = new DPXFileSetupCtrl();
 				this.buttonProcess = new Button();
 				this.helpProvider = new HelpProvider();
 				this.tabControl.SuspendLayout();
@@ -66,31 +66,31 @@ namespace Contracts
 				// 
 				// tabPageXml
 				// 
-				this.tabPageXml.Controls.Add(this.colorAdjustDialog_);
+				this.tabPageXml.Controls.Add(this.exportSelection_);
 				this.tabPageXml.Name = "tabPageXml";
 				this.tabPageXml.Text = "Export";
-				this.colorAdjustDialog_.Dock = DockStyle.Fill;
+				this.exportSelection_.Dock = DockStyle.Fill;
 				// 
 				// tabPageXmlFile
 				// 
-				this.tabPageXmlFile.Controls.Add(this.sourceDialog_);
+				this.tabPageXmlFile.Controls.Add(this.fileNaming_);
 				this.tabPageXmlFile.Name = "tabPageXmlFile";
 				this.tabPageXmlFile.Text = "File Naming";
-				this.sourceDialog_.Dock = DockStyle.Fill;
+				this.fileNaming_.Dock = DockStyle.Fill;
 				// 
 				// tabPageXmlProcess
 				// 
-				this.tabPageXmlProcess.Controls.Add(this.tj);
+				this.tabPageXmlProcess.Controls.Add(this.dpxSetup_);
 				this.tabPageXmlProcess.Name = "tabPageXmlProcess";
 				this.tabPageXmlProcess.Text = "DPX Setup";
-				this.tj.Dock = DockStyle.Fill;
+				this.dpxSetup_.Dock = DockStyle.Fill;
 				// 
 				// tabPageXmlCmf
 				// 
-				this.tabPageXmlCmf.Controls.Add(this.dpxDialog_);
+				this.tabPageXmlCmf.Controls.Add(this.mxfSetup_);
 				this.tabPageXmlCmf.Name = "tabPageXmlCmf";
 				this.tabPageXmlCmf.Text = "MXF Setup";
-				this.dpxDialog_.Dock = DockStyle.Fill;
+				this.mxfSetup_.Dock = DockStyle.Fill;
 				// 
 				// buttonProcess
 				// 

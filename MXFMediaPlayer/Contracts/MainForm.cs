@@ -23,12 +23,12 @@ namespace Contracts
 			private System.Windows.Forms.TabControl tabControl;
 			private System.Windows.Forms.TabPage tabPageXmlFile;
 			private System.Windows.Forms.TabPage tabPageXmlProcess;
-			private DPXFileNamingCtrl sourceDialog_;
+			private DPXFileNamingCtrl fileNaming_;
 			private System.Windows.Forms.TabPage tabPageXmlCmf;
-			private DPXFileSetupCtrl dpxDialog_;
-			private DPXFileSetupCtrl tj;
+			private DPXFileSetupCtrl mxfSetup_;
+			private DPXFileSetupCtrl dpxSetup_;
 			private System.Windows.Forms.TabPage tabPageXml;
-			private ExportSelectionCtrl colorAdjustDialog_;
+			private ExportSelectionCtrl exportSelection_;
 			private System.ComponentModel.Container components;
 			
 			[DllImport("shlwapi.dll", CharSet=CharSet.Auto)]
@@ -37,7 +37,7 @@ namespace Contracts
 
 			public void AddCompleted(NotifyHandler value) { CompletedEvent+=value; }
 			public void RemoveCompleted(NotifyHandler value) { CompletedEvent-=value; }
-			public void SetMode(ExportSelectionCtrl.GetTimecodeStringCallback value) { colorAdjustDialog_.GetTimecodeString = value; }
+			public void SetMode(ExportSelectionCtrl.GetTimecodeStringCallback value) { exportSelection_.GetTimecodeString = value; }
 			public void ConfigureHelp(string value)
 			{
 				helpProvider.HelpNamespace = value;
@@ -55,101 +55,101 @@ namespace Contracts
 					return this;
 				}
 			}
-			private bool SRSumEnabled
+			private bool IsSR
 			{
 				get
 				{
-					return colorAdjustDialog_.IsSR;
+					return exportSelection_.IsSR;
 				}
 			}
-			private ExportFileTypes OpMode
+			private ExportFileTypes ExportFileType
 			{
 				get
 				{
-					return colorAdjustDialog_.ExportFileType;
+					return exportSelection_.ExportFileType;
 				}
 				
 				set
 				{
-					colorAdjustDialog_.ExportFileType = value;
+					exportSelection_.ExportFileType = value;
 				}
 			}
-			private bool SourceIsFile
+			private bool Overwrite
 			{
 				get
 				{
-					return colorAdjustDialog_.Overwrite;
+					return exportSelection_.Overwrite;
 				}
 				set
 				{
-					colorAdjustDialog_.Overwrite = value;
+					exportSelection_.Overwrite = value;
 				}
 			}
-			private DPXFilenameExt SrcParam
+			private DPXFilenameExt DPXFilename
 			{
 				get
 				{
-					return new DPXFilenameExt(colorAdjustDialog_.DPXDestFolder, sourceDialog_.BaseName, 
-						sourceDialog_.DelimiterChar, (int)sourceDialog_.Start, sourceDialog_.Timecode, 
-						sourceDialog_.Digits);
+					return new DPXFilenameExt(exportSelection_.DPXDestFolder, fileNaming_.BaseName, 
+						fileNaming_.DelimiterChar, (int)fileNaming_.Start, fileNaming_.Timecode, 
+						fileNaming_.Digits);
 				}
 			}
-			private MXF2DPXControlExt DpxParameters
+			private MXF2DPXControlExt MXFControl
 			{
 				get
 				{
-					return dpxDialog_.MXF2DPXControl;
+					return mxfSetup_.MXF2DPXControl;
 				}
 				set
 				{
-					dpxDialog_.MXF2DPXControl = value;
+					mxfSetup_.MXF2DPXControl = value;
 				}
 			}
-			private MXF2DPXControlExt Burn
+			private MXF2DPXControlExt DPXControl
 			{
 				get
 				{
-					return tj.MXF2DPXControl;
+					return dpxSetup_.MXF2DPXControl;
 				}
 				set
 				{
-					tj.MXF2DPXControl = value;
+					dpxSetup_.MXF2DPXControl = value;
 				}
 			}
-			private string DPXSourcePath
+			private string MXFDestPath
 			{
 				get
 				{
-					return colorAdjustDialog_.MXFDestPath;
+					return exportSelection_.MXFDestPath;
 				}
 				set
 				{
-					colorAdjustDialog_.MXFDestPath = value;
+					exportSelection_.MXFDestPath = value;
 				}
 			}
 			/// <summary>
-			/// Sets up both dialogs and the burn settings from the loaded source, then derives the
-			/// default DPX output path from the previous one.
+			/// Sets up the export selection, the file naming and the DPX setup from the loaded clip,
+			/// then derives the default MXF destination from the previous one.
 			/// </summary>
-			public void StartInstall(string name, bool isfile, ClipPoint source, long srcoffset, ImageType dvc, string mapfile)
+			public void StartInstall(string name, bool isSR, ClipPoint source, long frameCount, ImageType imageType, string imageSize)
 			{
 				name_ = name;
-				colorAdjustDialog_.Initialise(isfile, source, srcoffset);
-				sourceDialog_.Initialise(name_, source, srcoffset);
-				tj.ImageType = dvc;
-				tj.ImageSize = mapfile;
-				string a = colorAdjustDialog_.MXFDestPath;
+				exportSelection_.Initialise(isSR, source, frameCount);
+				fileNaming_.Initialise(name_, source, frameCount);
+				dpxSetup_.ImageType = imageType;
+				dpxSetup_.ImageSize = imageSize;
+				string destPath = exportSelection_.MXFDestPath;
 				// If the stored path has an extension it names a file, so only its directory is
 				// kept; the loaded source name is then joined onto that directory.
-				if (Path.HasExtension(a))
+				if (Path.HasExtension(destPath))
 				{
-					a = Path.GetDirectoryName(a) + Path.DirectorySeparatorChar;
+					destPath = Path.GetDirectoryName(destPath) + Path.DirectorySeparatorChar;
 				}
-				colorAdjustDialog_.MXFDestPath = Path.Combine(a, Path.GetFileName(name_));
+				exportSelection_.MXFDestPath = Path.Combine(destPath, Path.GetFileName(name_));
 			}
 			public void Cancel()
 			{
-				colorAdjustDialog_.ClearMarks();
+				exportSelection_.ClearMarks();
 			}
 			private void SetTabPage(ExportFileTypes source)
 			{
@@ -182,11 +182,11 @@ namespace Contracts
 						break;
 				}
 			}
-			private void OnColorAdjustResult(ClipPoint source, ClipPoint dest)
+			private void OnInOutChange(ClipPoint inPoint, ClipPoint outPoint)
 			{
-				// The frame count is inclusive of both ends: source 100 to dest 149 gives 149 -
-				// 100 + 1 = 50 frames.
-				sourceDialog_.SetIn(source, dest.frame - source.frame + 1L);
+				// The frame count is inclusive of both ends: in 100 to out 149 gives 149 - 100 + 1
+				// = 50 frames.
+				fileNaming_.SetIn(inPoint, outPoint.frame - inPoint.frame + 1L);
 			}
 			protected virtual void OnCompleted()
 			{
@@ -224,7 +224,7 @@ namespace Contracts
 			/// While a Completed handler is attached the window is not closed; the handler is told
 			/// instead and decides what to do with the form.
 			/// </summary>
-			private void ControlDialog_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+			private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 			{
 				if (CompletedEvent != null)
 				{
@@ -342,47 +342,47 @@ namespace Contracts
 			private void ProcessButtonClicked(object sender, System.EventArgs e)
 			{
 				OnProcessButton();
-				long srcOffset = colorAdjustDialog_.InPoint.frame;
-				long srcFrameCount = colorAdjustDialog_.Duration;
-				switch (OpMode)
+				long srcOffset = exportSelection_.InPoint.frame;
+				long srcFrameCount = exportSelection_.Duration;
+				switch (ExportFileType)
 				{
 					case ExportFileTypes.DPX:
-						DPXFilenameExt sp = SrcParam;
+						DPXFilenameExt dpxFilename = DPXFilename;
 						// The two source checks are ordered, so only the first failing one is
 						// reported.
-						if (!sp.isFolderValid)
+						if (!dpxFilename.isFolderValid)
 						{
 							MessageBox.Show(this.ParentWindow, Resources.GetString("mess188"), Resources.GetString("label001"));
 						}
-						else if (!sp.isBaseNameValid)
+						else if (!dpxFilename.isBaseNameValid)
 						{
 							MessageBox.Show(this.ParentWindow, Resources.GetString("mess231"), Resources.GetString("label001"));
 						}
 						else
 						{
-							MXF2DPXControlExt bp = Burn;
+							MXF2DPXControlExt dpxControl = DPXControl;
 							ConvertDialog convertDialog = new ConvertDialog(dialogParent_);
 							((IMessageDialog)convertDialog).SetCaption(Resources.GetString("label046"));
 							((IMessageDialog)convertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
 							// The last frame is inclusive: offset 10 with 5 frames converts frames
 							// 10 to 14.
-							convertDialog.Convert(name_, ref sp, SourceIsFile, ref bp,
+							convertDialog.Convert(name_, ref dpxFilename, Overwrite, ref dpxControl,
 								srcOffset, srcOffset + srcFrameCount - 1);
 						}
 						break;
 					case ExportFileTypes.MXF:
 					{
-						// In Information mode nothing runs unless the settings report Valid; the
-						// two error states only show a warning.
-						switch (colorAdjustDialog_.ValidateMXFDestPath())
+						// For MXF nothing runs unless the destination path is OK; the two error
+						// states only show a warning.
+						switch (exportSelection_.ValidateMXFDestPath())
 						{
 							case ExportSelectionCtrl.MXFDestStatus.OK:
 							{
-								MXF2DPXControlExt prm = DpxParameters;
+								MXF2DPXControlExt prm = MXFControl;
 								ConvertDialog convertDialog = new ConvertDialog(dialogParent_);
 								((IMessageDialog)convertDialog).SetCaption(Resources.GetString("label046"));
 								((IMessageDialog)convertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
-								convertDialog.Convert(name_, DPXSourcePath, SourceIsFile, 
+								convertDialog.Convert(name_, MXFDestPath, Overwrite, 
 									prm, srcOffset, srcOffset + srcFrameCount - 1);
 								break;
 							}

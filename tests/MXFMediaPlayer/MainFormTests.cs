@@ -22,7 +22,7 @@ namespace Tests.MXFMediaPlayer
 
         static ExportSelectionCtrl Selection(MainForm form)
         {
-            return Ui.Get<ExportSelectionCtrl>(form, "colorAdjustDialog_");
+            return Ui.Get<ExportSelectionCtrl>(form, "exportSelection_");
         }
 
         [Fact]
@@ -34,8 +34,8 @@ namespace Tests.MXFMediaPlayer
             Selection(form).DPXDestFolder = folder;
             Ui.Click(Selection(form), "btnMarkIn");
             Selection(form).OutPoint = new ClipPoint(5, 5);
-            Ui.Get<DPXFileNamingCtrl>(form, "sourceDialog_").Digits = 4;
-            Ui.Get<DPXFileSetupCtrl>(form, "tj").BitDepth = BitDepth.BIT_DEPTH_16;
+            Ui.Get<DPXFileNamingCtrl>(form, "fileNaming_").Digits = 4;
+            Ui.Get<DPXFileSetupCtrl>(form, "dpxSetup_").BitDepth = BitDepth.BIT_DEPTH_16;
 
             Ui.Click(form, "buttonProcess");
             Assert.Equal(new[] { "clip_0003.DPX", "clip_0004.DPX", "clip_0005.DPX" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray());
@@ -68,7 +68,7 @@ namespace Tests.MXFMediaPlayer
             Selection(form).ExportFileType = ExportFileTypes.DPX;
             Assert.Equal(new[] { "tabPageXml", "tabPageXmlFile", "tabPageXmlProcess" }, pages());
 
-            DPXFileNamingCtrl naming = Ui.Get<DPXFileNamingCtrl>(form, "sourceDialog_");
+            DPXFileNamingCtrl naming = Ui.Get<DPXFileNamingCtrl>(form, "fileNaming_");
             Ui.Click(Selection(form), "btnMarkIn");
             Ui.Click(Selection(form), "btnMarkOut");
             Assert.Equal(3, naming.Start);
