@@ -39,10 +39,10 @@ namespace Contracts
 			{
 				this.components = new System.ComponentModel.Container();
 				this.tabControl = new TabControl();
-				this.tabPageXml = new TabPage();
-				this.tabPageXmlFile = new TabPage();
-				this.tabPageXmlProcess = new TabPage();
-				this.tabPageXmlCmf = new TabPage();
+				this.tabPageExport = new TabPage();
+				this.tabPageFileNaming = new TabPage();
+				this.tabPageDPXSetup = new TabPage();
+				this.tabPageMXFSetup = new TabPage();
 				this.exportSelection_ = new ExportSelectionCtrl();
 				this.fileNaming_ = new DPXFileNamingCtrl();
 				this.dpxSetup_ = new DPXFileSetupCtrl();
@@ -54,42 +54,42 @@ namespace Contracts
 				// 
 				// tabControl
 				// 
-				this.tabControl.Controls.Add(this.tabPageXml);
-				this.tabControl.Controls.Add(this.tabPageXmlFile);
-				this.tabControl.Controls.Add(this.tabPageXmlProcess);
-				this.tabControl.Controls.Add(this.tabPageXmlCmf);
+				this.tabControl.Controls.Add(this.tabPageExport);
+				this.tabControl.Controls.Add(this.tabPageFileNaming);
+				this.tabControl.Controls.Add(this.tabPageDPXSetup);
+				this.tabControl.Controls.Add(this.tabPageMXFSetup);
 				this.tabControl.Location = new System.Drawing.Point(8, 8);
 				this.tabControl.Name = "tabControl";
 				this.tabControl.SelectedIndex = 0;
 				this.tabControl.Size = new System.Drawing.Size(458, 370);
 				this.tabControl.TabIndex = 0;
 				// 
-				// tabPageXml
+				// tabPageExport
 				// 
-				this.tabPageXml.Controls.Add(this.exportSelection_);
-				this.tabPageXml.Name = "tabPageXml";
-				this.tabPageXml.Text = "Export";
+				this.tabPageExport.Controls.Add(this.exportSelection_);
+				this.tabPageExport.Name = "tabPageExport";
+				this.tabPageExport.Text = "Export";
 				this.exportSelection_.Dock = DockStyle.Fill;
 				// 
-				// tabPageXmlFile
+				// tabPageFileNaming
 				// 
-				this.tabPageXmlFile.Controls.Add(this.fileNaming_);
-				this.tabPageXmlFile.Name = "tabPageXmlFile";
-				this.tabPageXmlFile.Text = "File Naming";
+				this.tabPageFileNaming.Controls.Add(this.fileNaming_);
+				this.tabPageFileNaming.Name = "tabPageFileNaming";
+				this.tabPageFileNaming.Text = "File Naming";
 				this.fileNaming_.Dock = DockStyle.Fill;
 				// 
-				// tabPageXmlProcess
+				// tabPageDPXSetup
 				// 
-				this.tabPageXmlProcess.Controls.Add(this.dpxSetup_);
-				this.tabPageXmlProcess.Name = "tabPageXmlProcess";
-				this.tabPageXmlProcess.Text = "DPX Setup";
+				this.tabPageDPXSetup.Controls.Add(this.dpxSetup_);
+				this.tabPageDPXSetup.Name = "tabPageDPXSetup";
+				this.tabPageDPXSetup.Text = "DPX Setup";
 				this.dpxSetup_.Dock = DockStyle.Fill;
 				// 
-				// tabPageXmlCmf
+				// tabPageMXFSetup
 				// 
-				this.tabPageXmlCmf.Controls.Add(this.mxfSetup_);
-				this.tabPageXmlCmf.Name = "tabPageXmlCmf";
-				this.tabPageXmlCmf.Text = "MXF Setup";
+				this.tabPageMXFSetup.Controls.Add(this.mxfSetup_);
+				this.tabPageMXFSetup.Name = "tabPageMXFSetup";
+				this.tabPageMXFSetup.Text = "MXF Setup";
 				this.mxfSetup_.Dock = DockStyle.Fill;
 				// 
 				// buttonProcess

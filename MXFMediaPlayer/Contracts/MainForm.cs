@@ -21,13 +21,13 @@ namespace Contracts
 			private System.Windows.Forms.Button buttonProcess;
 			private System.Windows.Forms.HelpProvider helpProvider;
 			private System.Windows.Forms.TabControl tabControl;
-			private System.Windows.Forms.TabPage tabPageXmlFile;
-			private System.Windows.Forms.TabPage tabPageXmlProcess;
+			private System.Windows.Forms.TabPage tabPageFileNaming;
+			private System.Windows.Forms.TabPage tabPageDPXSetup;
 			private DPXFileNamingCtrl fileNaming_;
-			private System.Windows.Forms.TabPage tabPageXmlCmf;
+			private System.Windows.Forms.TabPage tabPageMXFSetup;
 			private DPXFileSetupCtrl mxfSetup_;
 			private DPXFileSetupCtrl dpxSetup_;
-			private System.Windows.Forms.TabPage tabPageXml;
+			private System.Windows.Forms.TabPage tabPageExport;
 			private ExportSelectionCtrl exportSelection_;
 			private System.ComponentModel.Container components;
 			
@@ -162,11 +162,11 @@ namespace Contracts
 					this.BeginInvoke(actDele, param);
 					return;
 				}
-				// Every page except tabPageXml is removed, then only the pages for the chosen mode
+				// Every page except tabPageExport is removed, then only the pages for the chosen mode
 				// are added back, so switching modes never leaves stale tabs.
 				foreach (TabPage tp in new System.Collections.ArrayList(tabControl.TabPages))
 				{
-					if (tp != tabPageXml)
+					if (tp != tabPageExport)
 					{
 						tabControl.TabPages.Remove(tp);
 					}
@@ -174,11 +174,11 @@ namespace Contracts
 				switch (source)
 				{
 					case ExportFileTypes.DPX:
-						tabControl.TabPages.Add(tabPageXmlFile);
-						tabControl.TabPages.Add(tabPageXmlProcess);
+						tabControl.TabPages.Add(tabPageFileNaming);
+						tabControl.TabPages.Add(tabPageDPXSetup);
 						break;
 					case ExportFileTypes.MXF:
-						tabControl.TabPages.Add(tabPageXmlCmf);
+						tabControl.TabPages.Add(tabPageMXFSetup);
 						break;
 				}
 			}

@@ -62,11 +62,11 @@ namespace Tests.MXFMediaPlayer
             MainForm form = Open(clip.Make(), 3);
             TabControl tabs = Ui.Get<TabControl>(form, "tabControl");
             Func<string[]> pages = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
-            Assert.Equal(new[] { "tabPageXml", "tabPageXmlFile", "tabPageXmlProcess" }, pages());
+            Assert.Equal(new[] { "tabPageExport", "tabPageFileNaming", "tabPageDPXSetup" }, pages());
             Selection(form).ExportFileType = ExportFileTypes.MXF;
-            Assert.Equal(new[] { "tabPageXml", "tabPageXmlCmf" }, pages());
+            Assert.Equal(new[] { "tabPageExport", "tabPageMXFSetup" }, pages());
             Selection(form).ExportFileType = ExportFileTypes.DPX;
-            Assert.Equal(new[] { "tabPageXml", "tabPageXmlFile", "tabPageXmlProcess" }, pages());
+            Assert.Equal(new[] { "tabPageExport", "tabPageFileNaming", "tabPageDPXSetup" }, pages());
 
             DPXFileNamingCtrl naming = Ui.Get<DPXFileNamingCtrl>(form, "fileNaming_");
             Ui.Click(Selection(form), "btnMarkIn");
