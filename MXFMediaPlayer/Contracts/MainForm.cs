@@ -151,15 +151,13 @@ namespace Contracts
 			{
 				exportSelection_.ClearMarks();
 			}
-			private void SetTabPage(ExportFileTypes source)
+			private void SetTabPage(ExportFileTypes exportFileType)
 			{
 				// Called from other threads; the call is re-posted to the UI thread because tab
 				// pages may only be changed there.
 				if (InvokeRequired)
 				{
-					ExportSelectionCtrl.FileTypeClickDelegate actDele = new ExportSelectionCtrl.FileTypeClickDelegate(this.SetTabPage);
-					object[] param = new object[]{source};
-					this.BeginInvoke(actDele, param);
+					this.BeginInvoke(new ExportSelectionCtrl.FileTypeClickDelegate(this.SetTabPage), exportFileType);
 					return;
 				}
 				// Every page except tabPageExport is removed, then only the pages for the chosen mode
@@ -171,7 +169,7 @@ namespace Contracts
 						tabControl.TabPages.Remove(tp);
 					}
 				}
-				switch (source)
+				switch (exportFileType)
 				{
 					case ExportFileTypes.DPX:
 						tabControl.TabPages.Add(tabPageFileNaming);
@@ -378,12 +376,11 @@ namespace Contracts
 						{
 							case ExportSelectionCtrl.MXFDestStatus.OK:
 							{
-								MXF2DPXControlExt prm = MXFControl;
 								ConvertDialog convertDialog = new ConvertDialog(dialogParent_);
 								((IMessageDialog)convertDialog).SetCaption(Resources.GetString("label046"));
 								((IMessageDialog)convertDialog).SetMessage(String.Format(Resources.GetString("str012"), name_));
 								convertDialog.Convert(name_, MXFDestPath, Overwrite, 
-									prm, srcOffset, srcOffset + srcFrameCount - 1);
+									MXFControl, srcOffset, srcOffset + srcFrameCount - 1);
 								break;
 							}
 							case ExportSelectionCtrl.MXFDestStatus.INVALID_PATH:
