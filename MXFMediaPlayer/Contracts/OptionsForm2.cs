@@ -101,7 +101,7 @@ namespace Contracts
 				this.Name = StringTable.GetString815();
 				ShowInTaskbar = false;
 				this.Closing += new System.ComponentModel.CancelEventHandler(this.OptionsForm2_Closing);
-				this.KeyUp += new KeyEventHandler(this.KeyUped);
+				this.KeyUp += new KeyEventHandler(this.OptionsForm2_KeyUp);
 				lowerPanel.ResumeLayout(false);
 				upperPanel.ResumeLayout(false);
 				this.ResumeLayout(false);
@@ -181,7 +181,7 @@ namespace Contracts
 					this.OnClosed();
 				}
 			}
-			private void KeyUped(object sender, KeyEventArgs e)
+			private void OptionsForm2_KeyUp(object sender, KeyEventArgs e)
 			{
 				// Ctrl+Tab only moves to the next page when the form has an owner to switch to.
 				if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Tab && Owner != null)

@@ -60,20 +60,20 @@ namespace Tests.MXFMediaPlayer
             int nextPage = 0, closed = 0;
             form.AddNextPage((sender, e) => nextPage++);
             form.Show();
-            Ui.Call(form, "KeyUped", form, new KeyEventArgs(Keys.Control | Keys.Tab));
+            Ui.Call(form, "OptionsForm2_KeyUp", form, new KeyEventArgs(Keys.Control | Keys.Tab));
             Assert.Equal(0, nextPage);
             form.Owner = new Form();
-            Ui.Call(form, "KeyUped", form, new KeyEventArgs(Keys.Control | Keys.Tab));
+            Ui.Call(form, "OptionsForm2_KeyUp", form, new KeyEventArgs(Keys.Control | Keys.Tab));
             Assert.Equal(1, nextPage);
 
             form.AddClosed((sender, e) => closed++);
-            Ui.Call(form, "KeyUped", form, new KeyEventArgs(Keys.Escape));
+            Ui.Call(form, "OptionsForm2_KeyUp", form, new KeyEventArgs(Keys.Escape));
             Assert.Equal(1, closed);
             Assert.True(form.Visible);
 
             OptionsForm2 plain = new OptionsForm2();
             plain.Show();
-            Ui.Call(plain, "KeyUped", plain, new KeyEventArgs(Keys.Escape));
+            Ui.Call(plain, "OptionsForm2_KeyUp", plain, new KeyEventArgs(Keys.Escape));
             Assert.False(plain.Visible);
         }
     }
