@@ -293,7 +293,7 @@ namespace Sony.mxf2dpx
       {
         // The FileInfo is built only to make the path parse; its constructor throws on an empty
         // path, bad characters or an over-long path.
-        FileInfo test = new FileInfo(MXFDestPath);
+        new FileInfo(MXFDestPath);
       }
       catch (ArgumentException)
       {

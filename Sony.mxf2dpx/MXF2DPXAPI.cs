@@ -65,9 +65,9 @@ public struct MXF2DPXControlExt
 	public const ImageEndianess DEFAULT_IMAGEENDIANESS = ImageEndianess.IMAGE_ENDIAN_BIG;
 	public const SignalLevelRange DEFAULT_SIGNALLEVELRANGE = SignalLevelRange.RANGE_FULL_TO_FULL;
 	/// <summary>
-	/// Matches BitDepth.BIT_DEPTH_10; values outside that enum are not rejected here.
+	/// Values outside BitDepth are not rejected here.
 	/// </summary>
-	public const int DEFAULT_BPP = 10;
+	public const int DEFAULT_BPP = (int)BitDepth.BIT_DEPTH_10;
 	public const TransferCharacteristic DEFAULT_TRANSFERCHARACTERISTIC = TransferCharacteristic.TRANSFER_LINEAR;
 	public const Colorimetric DEFAULT_COLORIMETRIC = Colorimetric.COLOR_SMPTE_274M;
 	public const ImageOrientation DEFAULT_IMAGEORIENTATION = ImageOrientation.LINE_LEFT2RIGHT_FRAME_TOP2BOTTOM;
