@@ -32,231 +32,231 @@ namespace MXFMediaPlayer {
             }
         }
 
-        internal static string LocalizedString01() {
+        internal static string AppName() {
             return ResourceManager.GetString("AppName", resourceCulture);
         }
 
-        internal static string LocalizedString02() {
+        internal static string Close() {
             return ResourceManager.GetString("Close", resourceCulture);
         }
 
-        internal static string LocalizedString03() {
+        internal static string DefaultExt() {
             return ResourceManager.GetString("DefaultExt", resourceCulture);
         }
 
-        internal static string LocalizedString04() {
+        internal static string FileNameNotFoundMessage() {
             return ResourceManager.GetString("FileNameNotFoundMessage", resourceCulture);
         }
 
-        internal static string LocalizedString05() {
+        internal static string FileNameNotReadableMessage() {
             return ResourceManager.GetString("FileNameNotReadableMessage", resourceCulture);
         }
 
-        internal static string LocalizedString06() {
+        internal static string FileNeedToDecomress() {
             return ResourceManager.GetString("FileNeedToDecomress", resourceCulture);
         }
 
-        internal static string LocalizedString07() {
+        internal static string FilenameWrongLength() {
             return ResourceManager.GetString("FilenameWrongLength", resourceCulture);
         }
 
-        internal static string LocalizedString08() {
+        internal static string FileParsingNeedToChange() {
             return ResourceManager.GetString("FileParsingNeedToChange", resourceCulture);
         }
 
-        internal static string LocalizedString09() {
+        internal static string Filter() {
             return ResourceManager.GetString("Filter", resourceCulture);
         }
 
-        internal static string LocalizedString10() {
+        internal static string FilterAll() {
             return ResourceManager.GetString("FilterAll", resourceCulture);
         }
 
-        internal static string LocalizedString11() {
+        internal static string HelpMessage() {
             return ResourceManager.GetString("HelpMessage", resourceCulture);
         }
 
-        internal static string LocalizedString12() {
+        internal static string Open() {
             return ResourceManager.GetString("Open", resourceCulture);
         }
 
-        internal static string LocalizedString13() {
+        internal static string OpenAsMessage() {
             return ResourceManager.GetString("OpenAsMessage", resourceCulture);
         }
 
-        internal static string LocalizedString14() {
+        internal static string btnCancel() {
             return ResourceManager.GetString("btnCancel", resourceCulture);
         }
 
-        internal static string LocalizedString15() {
+        internal static string btniffcyrl() {
             return ResourceManager.GetString("btniffcyrl", resourceCulture);
         }
 
-        internal static string LocalizedString16() {
+        internal static string btniff() {
             return ResourceManager.GetString("btniff", resourceCulture);
         }
 
-        internal static string LocalizedString17() {
+        internal static string btnmnemonicCyrillic() {
             return ResourceManager.GetString("btnmnemonicCyrillic", resourceCulture);
         }
 
-        internal static string LocalizedString18() {
+        internal static string Select() {
             return ResourceManager.GetString("Select", resourceCulture);
         }
 
-        internal static string LocalizedString19() {
+        internal static string StrErrBadMXFComposition() {
             return ResourceManager.GetString("StrErrBadMXFComposition", resourceCulture);
         }
 
-        internal static string LocalizedString20() {
+        internal static string StrErrBadMXFInfo() {
             return ResourceManager.GetString("StrErrBadMXFInfo", resourceCulture);
         }
 
-        internal static string LocalizedString21() {
+        internal static string StrErrCritical() {
             return ResourceManager.GetString("StrErrCritical", resourceCulture);
         }
 
-        internal static string LocalizedString22() {
+        internal static string StrErrEssenceIdentComposition() {
             return ResourceManager.GetString("StrErrEssenceIdentComposition", resourceCulture);
         }
 
-        internal static string LocalizedString23() {
+        internal static string StrErrEssenceIdentSource() {
             return ResourceManager.GetString("StrErrEssenceIdentSource", resourceCulture);
         }
 
-        internal static string LocalizedString24() {
+        internal static string StrErrExLoadBFG() {
             return ResourceManager.GetString("StrErrExLoadBFG", resourceCulture);
         }
 
-        internal static string LocalizedString25() {
+        internal static string StrErrExLoadBFR() {
             return ResourceManager.GetString("StrErrExLoadBFR", resourceCulture);
         }
 
-        internal static string LocalizedString26() {
+        internal static string StrErrExLoadLibMXF() {
             return ResourceManager.GetString("StrErrExLoadLibMXF", resourceCulture);
         }
 
-        internal static string LocalizedString27() {
+        internal static string StrErrExLoadLibSum() {
             return ResourceManager.GetString("StrErrExLoadLibSum", resourceCulture);
         }
 
-        internal static string LocalizedString28() {
+        internal static string StrErrFileNotReadableMessage() {
             return ResourceManager.GetString("StrErrFileNotReadableMessage", resourceCulture);
         }
 
-        internal static string LocalizedString29() {
+        internal static string StrErrLoadPackageSum() {
             return ResourceManager.GetString("StrErrLoadPackageSum", resourceCulture);
         }
 
-        internal static string LocalizedString30() {
+        internal static string StrErrMXFAlreadySave() {
             return ResourceManager.GetString("StrErrMXFAlreadySave", resourceCulture);
         }
 
-        internal static string LocalizedString31() {
+        internal static string StrErrMXFLabel() {
             return ResourceManager.GetString("StrErrMXFLabel", resourceCulture);
         }
 
-        internal static string LocalizedString32() {
+        internal static string StrErrMXFNotFound() {
             return ResourceManager.GetString("StrErrMXFNotFound", resourceCulture);
         }
 
-        internal static string LocalizedString33() {
+        internal static string StrErrMXFType() {
             return ResourceManager.GetString("StrErrMXFType", resourceCulture);
         }
 
-        internal static string LocalizedString34() {
+        internal static string StrErrMXFWrongOP() {
             return ResourceManager.GetString("StrErrMXFWrongOP", resourceCulture);
         }
 
-        internal static string LocalizedString35() {
+        internal static string StrErrNotMaterial() {
             return ResourceManager.GetString("StrErrNotMaterial", resourceCulture);
         }
 
-        internal static string LocalizedString36() {
+        internal static string StrErrNotPlayMXF() {
             return ResourceManager.GetString("StrErrNotPlayMXF", resourceCulture);
         }
 
-        internal static string LocalizedString37() {
+        internal static string StrErrReadMaterial() {
             return ResourceManager.GetString("StrErrReadMaterial", resourceCulture);
         }
 
-        internal static string LocalizedString38() {
+        internal static string StrErrSourceClip() {
             return ResourceManager.GetString("StrErrSourceClip", resourceCulture);
         }
 
-        internal static string LocalizedString39() {
+        internal static string StrErrStructLoadFileSum() {
             return ResourceManager.GetString("StrErrStructLoadFileSum", resourceCulture);
         }
 
-        internal static string LocalizedString40() {
+        internal static string StrErrUnadjTracks() {
             return ResourceManager.GetString("StrErrUnadjTracks", resourceCulture);
         }
 
-        internal static string LocalizedString41() {
+        internal static string StrErrUnkwown() {
             return ResourceManager.GetString("StrErrUnkwown", resourceCulture);
         }
 
-        internal static string LocalizedString42() {
+        internal static string StrFileReadonly() {
             return ResourceManager.GetString("StrFileReadonly", resourceCulture);
         }
 
-        internal static string LocalizedString43() {
+        internal static string StrHelpExceeded() {
             return ResourceManager.GetString("StrHelpExceeded", resourceCulture);
         }
 
-        internal static string LocalizedString44() {
+        internal static string StrHelpHint() {
             return ResourceManager.GetString("StrHelpHint", resourceCulture);
         }
 
-        internal static string LocalizedString45() {
+        internal static string StrHelpHintMimic() {
             return ResourceManager.GetString("StrHelpHintMimic", resourceCulture);
         }
 
-        internal static string LocalizedString46() {
+        internal static string StrHelpPage() {
             return ResourceManager.GetString("StrHelpPage", resourceCulture);
         }
 
-        internal static string LocalizedString47() {
+        internal static string StrHelpPageMimic() {
             return ResourceManager.GetString("StrHelpPageMimic", resourceCulture);
         }
 
-        internal static string LocalizedString48() {
+        internal static string StrHelpReference() {
             return ResourceManager.GetString("StrHelpReference", resourceCulture);
         }
 
-        internal static string LocalizedString49() {
+        internal static string StrIDClipError() {
             return ResourceManager.GetString("StrIDClipError", resourceCulture);
         }
 
-        internal static string LocalizedString50() {
+        internal static string StrMessageReadOnly() {
             return ResourceManager.GetString("StrMessageReadOnly", resourceCulture);
         }
 
-        internal static string LocalizedString51() {
+        internal static string strOptionsFolderDescription() {
             return ResourceManager.GetString("strOptionsFolderDescription", resourceCulture);
         }
 
-        internal static string LocalizedString52() {
+        internal static string StrIcnSaveError() {
             return ResourceManager.GetString("StrIcnSaveError", resourceCulture);
         }
 
-        internal static string LocalizedString53() {
+        internal static string StrOptionsFolderError() {
             return ResourceManager.GetString("StrOptionsFolderError", resourceCulture);
         }
 
-        internal static string LocalizedString54() {
+        internal static string StrMsgUpdates() {
             return ResourceManager.GetString("StrMsgUpdates", resourceCulture);
         }
 
-        internal static string LocalizedString55() {
+        internal static string StrReadError() {
             return ResourceManager.GetString("StrReadError", resourceCulture);
         }
 
-        internal static string LocalizedString56() {
+        internal static string StrNotFuncError() {
             return ResourceManager.GetString("StrNotFuncError", resourceCulture);
         }
 
-        internal static string LocalizedString57() {
+        internal static string StrTimeCodeExceeded() {
             return ResourceManager.GetString("StrTimeCodeExceeded", resourceCulture);
         }
     }
